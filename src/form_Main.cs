@@ -17,7 +17,7 @@ namespace Wochenplangestalter
             // Scale factor against the 96 dpi baseline. At 144 dpi it is 1.5, so the 12 pt list
             // font becomes 18 pt and the row height grows by the same ratio. The designer values
             // are written for 96 dpi.
-            theDPI = (this.DeviceDpi / 96.0);
+            theDPI = (this.CreateGraphics().DpiX / 96.0);
             FontFamily fontfam = wp_listview.Font.FontFamily;
             float siz = (float)(theDPI * wp_listview.Font.SizeInPoints);
             wp_listview.Font = new Font(fontfam, siz);
@@ -205,6 +205,7 @@ namespace Wochenplangestalter
                 }
                 UpdateAlleBezeichnungen();
                 initWPListView();
+                wp_listview.RestoreState(settings.stateTable);
             }
         }
         ///<summary>
