@@ -406,7 +406,7 @@ namespace Wochenplangestalter
         {
             form_bilderimport zauberimport = new form_bilderimport(settings, dataPath);
             zauberimport.ShowDialog();
-            InputOutput.SpeichereEinstellungen(settings, appPath);
+            InputOutput.SpeichereEinstellungen(settings, dataPath);
         }
 
         private void wp_listview_KeyDown(object sender, KeyEventArgs e)
