@@ -203,13 +203,16 @@ namespace Wochenplangestalter
 
                 // This line is read only to advance past it.
                 string until = streamReader.ReadLine();
+                // Both date lines are read before parsing, so a bad date does not shift the fields after it.
+                string von = streamReader.ReadLine();
+                string bis = streamReader.ReadLine();
                 try
                 {
                     // Dates are parsed as German format, e.g. "03.02.2020"; any parse failure sets
                     // both dates to now.
                     System.IFormatProvider culture = new System.Globalization.CultureInfo("de-DE", true);
-                    wpgPlan.datum_von = DateTime.Parse(streamReader.ReadLine(), culture, System.Globalization.DateTimeStyles.AssumeLocal);
-                    wpgPlan.datum_bis = DateTime.Parse(streamReader.ReadLine(), culture, System.Globalization.DateTimeStyles.AssumeLocal);
+                    wpgPlan.datum_von = DateTime.Parse(von, culture, System.Globalization.DateTimeStyles.AssumeLocal);
+                    wpgPlan.datum_bis = DateTime.Parse(bis, culture, System.Globalization.DateTimeStyles.AssumeLocal);
                 }
                 catch
                 {

@@ -117,7 +117,8 @@ namespace Wochenplangestalter.Tests
             }
             InputOutput.SpeicherDataPath(Application.StartupPath, dataPath);
             var main = new form_Main();
-            var handle = main.Handle;
+            foreach (var c in Alle<Control>(main))
+                GC.KeepAlive(c.Handle);
             Klicke(main, "form_Main_Shown");
             return main;
         }
