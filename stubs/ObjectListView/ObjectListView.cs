@@ -82,6 +82,8 @@ namespace BrightIdeasSoftware
             EndUpdate();
             if (selected != null)
                 SelectedObject = selected;
+            if (selected != null && SelectedObject == null)
+                OnSelectedIndexChanged(EventArgs.Empty);
         }
 
         private ListViewItem MakeItem(object row)
