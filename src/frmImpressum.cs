@@ -1,7 +1,17 @@
-// TEMPORARY placeholder so the build passes; replaced by the real form.
-using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
+
 namespace Wochenplangestalter
 {
-    public class frmImpressum : Form {  }
+    /// <summary>
+    /// About dialog: the program's name, its assembly version and its author.
+    /// </summary>
+    public partial class frmImpressum : Form
+    {
+        public frmImpressum()
+        {
+            InitializeComponent();
+            lbl_version.Text = "Version " + Assembly.GetExecutingAssembly().GetName().Version.ToString(3);
+        }
+    }
 }
