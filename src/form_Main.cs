@@ -512,7 +512,11 @@ namespace Wochenplangestalter
             var country = "DE";
             var currency = "EUR";
             url += "https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=" + business + "&lc=" + country + "&item_name=" + description + "&currency_code=" + currency + "&bn=PP%2dDonationsBF";
-            System.Diagnostics.Process.Start(url);
+            // Mono cannot start a URL itself; the desktop's xdg-open hands it to the browser.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + url + "\"");
+            else
+                System.Diagnostics.Process.Start(url);
         }
 
         private void button_ueber_Click(object sender, EventArgs e)

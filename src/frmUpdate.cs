@@ -57,11 +57,15 @@ namespace Wochenplangestalter
         {
             try
             {
-                Process.Start(link_download.Text);
+                // as in form_Main: on Linux the desktop's xdg-open hands the page to the browser
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + link_download.Text + "\"");
+                else
+                    Process.Start(link_download.Text);
             }
             catch (Exception ex)
             {
-                // No browser registered for the desktop (e.g. xdg-open missing on Linux).
+                // no browser for the desktop (e.g. xdg-open missing on Linux)
                 lbl_info.Text = "Der Browser konnte nicht gestartet werden: " + ex.Message;
             }
         }

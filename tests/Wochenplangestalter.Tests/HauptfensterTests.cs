@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Xunit;
@@ -202,6 +204,19 @@ namespace Wochenplangestalter.Tests
             Assert.Equal(ohne + "\\WPG-Daten", TestHelfer.Feld<string>(main, "dataPath"));
             main.Close();
             Assert.True(File.Exists(ohne + "/WPG-Daten/settings.ini"));
+        }
+
+        [Fact]
+        public void SpendeOeffnetDieSpendenseiteImBrowser()
+        {
+            string ordner = TestHelfer.NeuerOrdner();
+            File.WriteAllText(ordner + "/browser.sh", "#!/bin/sh\necho \"$1\" > " + ordner + "/url.txt\n");
+            Process.Start("chmod", "+x " + ordner + "/browser.sh").WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", ordner + "/browser.sh");
+            TestHelfer.Klicke(new form_Main(), "button_paypal_Click");
+            for (int i = 0; i < 100 && !File.Exists(ordner + "/url.txt"); i++)
+                Thread.Sleep(100);
+            Assert.Contains("cmd=_donations&business=spenden@wochenplan-spende.example", File.ReadAllText(ordner + "/url.txt"));
         }
     }
 }
