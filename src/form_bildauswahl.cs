@@ -102,6 +102,8 @@ namespace Wochenplangestalter
             List<string> picFiles = InputOutput.GetFileList(pathString, false);
             this.lv_pics.Items.Clear();
             this.imagelist_pics.Images.Clear();
+            // Mono's image list copies added images only once its handle exists.
+            IntPtr listHandle = this.imagelist_pics.Handle;
             int ctr = 0;
             foreach (string file in picFiles)
             {
