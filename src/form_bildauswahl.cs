@@ -115,7 +115,8 @@ namespace Wochenplangestalter
                     || filename.Substring(filename.Length - 4, 4) == "jpeg" || filename.Substring(filename.Length - 4, 4) == "JPEG"
                     || filename.Substring(filename.Length - 3, 3) == "png" || filename.Substring(filename.Length - 3, 3) == "PNG")
                 {
-                    Image image = Image.FromFile(file);
+                    // Mono maps no backslashes of the data path for Image.FromFile.
+                    Image image = Image.FromFile(file.Replace('\\', '/'));
 
                     Bitmap thumb = getThumb(image);
 

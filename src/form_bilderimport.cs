@@ -47,9 +47,9 @@ namespace Wochenplangestalter
             foreach (Vorgabe vorgabe in vorgaben)
             {
                 ListViewItem item = new ListViewItem(new[] { vorgabe.name, vorgabe.bild });
-                // Forward slashes: Mono does not map backslashes for Image.FromFile. The image is
-                // disposed after copying, so the file is not locked.
-                string pfad = Path.Combine(dataPath + "/Bilder", vorgabe.bild);
+                // Forward slashes, also in the data path: Mono does not map backslashes for
+                // Image.FromFile. The image is disposed after copying, so the file is not locked.
+                string pfad = Path.Combine(dataPath.Replace('\\', '/') + "/Bilder", vorgabe.bild);
                 if (vorgabe.bild != "" && File.Exists(pfad))
                 {
                     using (Image image = Image.FromFile(pfad))

@@ -29,7 +29,7 @@ namespace Wochenplangestalter.Tests
         /// <summary>A data folder holding the given plans, each in its own file.</summary>
         private static string DatenMit(params Wochenplan[] plaene)
         {
-            string dataPath = Path.Combine(TestHelfer.NeuerOrdner(), "WPG-Daten");
+            string dataPath = TestHelfer.NeuerOrdner() + "\\WPG-Daten";
             Directory.CreateDirectory(dataPath + "/Daten");
             foreach (var wp in plaene)
             {

@@ -27,7 +27,7 @@ namespace Wochenplangestalter.Tests
 
         static string Daten()
         {
-            string dp = TestHelfer.NeuerOrdner();
+            string dp = TestHelfer.NeuerOrdner() + "\\WPG-Daten";
             Directory.CreateDirectory(Path.Combine(dp, "PDF"));
             Directory.CreateDirectory(Path.Combine(dp, "Bilder"));
             return dp;
@@ -46,7 +46,7 @@ namespace Wochenplangestalter.Tests
             string pdf = Path.Combine(dp, "PDF", InputOutput.AdjustPath(wp.bezeichnung + " " + wp.index + " " + wp.titel + (wp.differenzierungen > 1 ? " Gruppe " + (gruppe + 1) : "")) + ".pdf");
             if (!File.Exists(pdf))
                 return new[] { titel, null };
-            var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+            var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf.Replace('\\', '/') + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
             string text = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             return new[] { titel, text };
@@ -56,7 +56,7 @@ namespace Wochenplangestalter.Tests
         public void PDF_fuer_Gruppe_1_und_2()
         {
             string dp = Daten();
-            new Bitmap(20, 20).Save(Path.Combine(dp, "Bilder", "buch.png"));
+            new Bitmap(20, 20).Save(Path.Combine(dp, "Bilder", "buch.png").Replace('\\', '/'));
             var s = new ProgrammEinstellungen();
             s.RefreshSettings();
             s.aufgabenarten.Add(new Vorgabe { name = "Buch", bild = "buch.png" });

@@ -105,14 +105,14 @@ namespace Wochenplangestalter.Tests
         }
 
         /// <summary>
-        /// Starts form_Main as the program does, on a new WPG-Daten folder (dataPath.ini beside the
+        /// Starts form_Main as the program does, on a new WPG-Daten folder joined as the program joins it (dataPath.ini beside the
         /// program points at it), and runs its Shown handler.
         /// </summary>
         public static form_Main StarteMain(string dataPath = null)
         {
             if (dataPath == null)
             {
-                dataPath = Path.Combine(NeuerOrdner(), "WPG-Daten");
+                dataPath = NeuerOrdner() + "\\WPG-Daten";
                 Directory.CreateDirectory(dataPath);
             }
             InputOutput.SpeicherDataPath(Application.StartupPath, dataPath);

@@ -41,7 +41,7 @@ namespace Wochenplangestalter.Tests
         [Fact]
         public void BildauswahlImportiertListetNurBilderUndLoescht()
         {
-            string dataPath = TestHelfer.NeuerOrdner(), quelle = TestHelfer.NeuerOrdner();
+            string dataPath = TestHelfer.NeuerOrdner() + "\\WPG-Daten", quelle = TestHelfer.NeuerOrdner();
             Directory.CreateDirectory(dataPath + "/Bilder");
             File.WriteAllText(dataPath + "/Bilder/notiz.txt", "kein Bild");
             SchreibeBild(quelle + "/a.png");
@@ -85,7 +85,7 @@ namespace Wochenplangestalter.Tests
         private static void SchreibeBild(string pfad)
         {
             using (var bild = new Bitmap(30, 20))
-                bild.Save(pfad);
+                bild.Save(pfad.Replace('\\', '/'));
         }
     }
 }
