@@ -77,6 +77,7 @@ namespace Wochenplangestalter
 
             DialogResult dialogResult = form.ShowDialog();
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
     }

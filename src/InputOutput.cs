@@ -19,9 +19,8 @@ namespace Wochenplangestalter
             string result = "";
             if (File.Exists(path))
             {
-                // Read with the system ANSI code page; SpeicherDataPath writes with the
-                // StreamWriter default (UTF-8), so non-ASCII paths may not round-trip.
-                StreamReader streamReader = new StreamReader(path, System.Text.Encoding.Default);
+                // Read as UTF-8, the StreamWriter default that SpeicherDataPath writes with.
+                StreamReader streamReader = new StreamReader(path, System.Text.Encoding.UTF8);
                 result = streamReader.ReadToEnd();
                 streamReader.Close();
             }
@@ -48,9 +47,15 @@ namespace Wochenplangestalter
                 StreamReader streamReader = new StreamReader(datenpfad + "\\settings.ini", System.Text.Encoding.Default);
                 ProgrammEinstellungen readSet = new ProgrammEinstellungen();
                 // The freshly constructed instance is replaced by the deserialized one; a
-                // malformed file throws here and leaves the reader open.
-                readSet = (ProgrammEinstellungen)serializer.Deserialize(streamReader);
-                streamReader.Close();
+                // malformed file throws here, and the reader is closed all the same.
+                try
+                {
+                    readSet = (ProgrammEinstellungen)serializer.Deserialize(streamReader);
+                }
+                finally
+                {
+                    streamReader.Close();
+                }
                 return readSet;
             }
             else

@@ -253,6 +253,7 @@ namespace Wochenplangestalter
             // 
             // menu_exportwpx
             // 
+            this.menu_exportwpx.Enabled = false;
             this.menu_exportwpx.Name = "menu_exportwpx";
             this.menu_exportwpx.Size = new System.Drawing.Size(300, 38);
             this.menu_exportwpx.Text = "Backup-Datei (.wpx)";

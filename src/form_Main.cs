@@ -396,6 +396,7 @@ namespace Wochenplangestalter
             menu_planlosch.Enabled = wp_listview.SelectedItems.Count > 0;
             menu_planpdf.Enabled = wp_listview.SelectedItems.Count > 0;
             menu_plandouble.Enabled = wp_listview.SelectedItems.Count > 0;
+            menu_exportwpx.Enabled = wp_listview.SelectedItems.Count > 0;
         }
         #endregion
 
@@ -452,7 +453,7 @@ namespace Wochenplangestalter
                     {
                         var day = DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString();
                         var time = DateTime.Now.Hour.ToString() + "-" + DateTime.Now.Minute.ToString() + "-" + DateTime.Now.Second.ToString() + "-" + DateTime.Now.Millisecond.ToString();
-                        var curfn = "WP-" + day + "-" + time + ".wpx";
+                        var curfn = "WP-" + day + "-" + time + "-" + countImports.ToString() + ".wpx";
                         newPlan.filenname = curfn;
                         InputOutput.SpeichereWochenplan(dataPath + "\\Daten\\" + curfn, newPlan);
                         wpData.Add(newPlan);
@@ -482,13 +483,14 @@ namespace Wochenplangestalter
                 foreach (var filePath in filePaths)
                 {
                     // Each imported plan gets a new timestamp file name in the data folder, so the
-                    // chosen file is never overwritten.
+                    // chosen file is never overwritten. The count keeps plans saved within one
+                    // millisecond apart.
                     Wochenplan newPlan = InputOutput.LadeWochenplan(filePath);
                     if (newPlan != null)
                     {
                         var day = DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString();
                         var time = DateTime.Now.Hour.ToString() + "-" + DateTime.Now.Minute.ToString() + "-" + DateTime.Now.Second.ToString() + "-" + DateTime.Now.Millisecond.ToString();
-                        var curfn = "WP-" + day + "-" + time + ".wpx";
+                        var curfn = "WP-" + day + "-" + time + "-" + countImports.ToString() + ".wpx";
                         newPlan.filenname = curfn;
                         InputOutput.SpeichereWochenplan(dataPath + "\\Daten\\" + curfn, newPlan);
                         wpData.Add(newPlan);

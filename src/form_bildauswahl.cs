@@ -87,6 +87,7 @@ namespace Wochenplangestalter
             gbm.Clear(Color.White);
             gbm.InterpolationMode = InterpolationMode.Bilinear;
             gbm.DrawImage(image, new Rectangle(offsetX, offsetY, targetWidth, targetHeight), new Rectangle(0, 0, ogW, ogH), GraphicsUnit.Pixel);
+            gbm.Dispose();
             return bm;
         }
 
@@ -108,12 +109,10 @@ namespace Wochenplangestalter
             foreach (string file in picFiles)
             {
                 string filename = Path.GetFileName(file);
-                // Extension check is case-sensitive and only lists the spellings shown; names
-                // shorter than four characters throw in Substring.
-                if (filename.Substring(filename.Length - 3, 3) == "jpg" || filename.Substring(filename.Length - 3, 3) == "JPG"
-                    || filename.Substring(filename.Length - 3, 3) == "tif" || filename.Substring(filename.Length - 4, 4) == "tiff"
-                    || filename.Substring(filename.Length - 4, 4) == "jpeg" || filename.Substring(filename.Length - 4, 4) == "JPEG"
-                    || filename.Substring(filename.Length - 3, 3) == "png" || filename.Substring(filename.Length - 3, 3) == "PNG")
+                // Extension check ignores case.
+                string endung = filename.ToLower();
+                if (endung.EndsWith("jpg") || endung.EndsWith("tif") || endung.EndsWith("tiff")
+                    || endung.EndsWith("jpeg") || endung.EndsWith("png"))
                 {
                     // Mono maps no backslashes of the data path for Image.FromFile.
                     Image image = Image.FromFile(file.Replace('\\', '/'));

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
@@ -61,14 +62,25 @@ namespace Wochenplangestalter.Tests
         {
             string ini = Application.StartupPath + "/dataPath.ini";
             File.Delete(ini);
-            string ordner = TestHelfer.NeuerOrdner();
+            string ordner = TestHelfer.NeuerOrdner() + "/Übungen";
             var main = new form_Main();
             TestHelfer.Feld<FolderBrowserDialog>(main, "verzeichnisDialog").SelectedPath = ordner;
             TestHelfer.Antworte(TestHelfer.Schliesse(DialogResult.OK));
             TestHelfer.Klicke(main, "form_Main_Shown");
             foreach (var sub in new[] { "Daten", "Bilder", "PDF" })
                 Assert.True(Directory.Exists(ordner + "/WPG-Daten/" + sub));
-            Assert.Equal(ordner + "\\WPG-Daten", InputOutput.LadeDataPath(Application.StartupPath));
+            // Read back as on a machine whose ANSI code page is Windows-1252.
+            var standard = typeof(System.Text.Encoding).GetField("defaultEncoding", BindingFlags.Static | BindingFlags.NonPublic);
+            var alt = standard.GetValue(null);
+            standard.SetValue(null, System.Text.Encoding.GetEncoding(1252));
+            try
+            {
+                Assert.Equal(ordner + "\\WPG-Daten", InputOutput.LadeDataPath(Application.StartupPath));
+            }
+            finally
+            {
+                standard.SetValue(null, alt);
+            }
 
             File.Delete(ini);
             var abgebrochen = new form_Main();
@@ -148,7 +160,10 @@ namespace Wochenplangestalter.Tests
         {
             var main = TestHelfer.StarteMain(DatenMit(Plan("Mathe", 3, "M", 2)));
             string ziel = TestHelfer.NeuerOrdner();
+            var exportEintrag = TestHelfer.Feld<ToolStripMenuItem>(main, "menu_exportwpx");
+            Assert.False(exportEintrag.Enabled);
             Waehle(main, "M");
+            Assert.True(exportEintrag.Enabled);
             TestHelfer.Feld<FolderBrowserDialog>(main, "exportDialog").SelectedPath = ziel;
             TestHelfer.Antworte(TestHelfer.Schliesse(DialogResult.OK), TestHelfer.Schliesse(DialogResult.OK));
             TestHelfer.Klicke(main, "menu_exportwpx_Click");
@@ -157,24 +172,32 @@ namespace Wochenplangestalter.Tests
 
             string dataPath = DatenMit();
             var ander = TestHelfer.StarteMain(dataPath);
-            TestHelfer.Antworte(TestHelfer.WaehleDateien(export), TestHelfer.Schliesse(DialogResult.OK));
+            // Of several files imported at once, some are saved within the same millisecond.
+            var kopien = Enumerable.Range(1, 9).Select(i => ziel + "/kopie" + i + ".wpx").ToArray();
+            foreach (var kopie in kopien)
+                File.Copy(export, kopie);
+            TestHelfer.Antworte(TestHelfer.WaehleDateien(kopien), TestHelfer.Schliesse(DialogResult.OK));
             TestHelfer.Klicke(ander, "menu_importWPX_Click");
-            var importiert = Gespeichert(dataPath).Single();
-            Assert.Equal(new object[] { "M", 3, 2 }, new object[] { importiert.titel, importiert.index, importiert.lernbereiche.Count });
-            Assert.Single(Liste(ander).Items);
+            var importiert = Gespeichert(dataPath);
+            Assert.Equal(9, importiert.Length);
+            Assert.All(importiert, p => Assert.Equal(new object[] { "M", 3, 2 }, new object[] { p.titel, p.index, p.lernbereiche.Count }));
+            Assert.Equal(9, Liste(ander).Items.Count);
         }
 
         [Fact]
         public void ImportVonWpgUeberspringtFremdeDateien()
         {
             string ordner = TestHelfer.NeuerOrdner();
-            File.WriteAllText(ordner + "/gut.wpg", RegelnTests.Wpg);
+            var dateien = Enumerable.Range(1, 9).Select(i => ordner + "/gut" + i + ".wpg").ToList();
+            foreach (var datei in dateien)
+                File.WriteAllText(datei, RegelnTests.Wpg);
             File.WriteAllText(ordner + "/fremd.wpg", "etwas anderes\n");
+            dateien.Insert(1, ordner + "/fremd.wpg");
             string dataPath = DatenMit();
             var main = TestHelfer.StarteMain(dataPath);
-            TestHelfer.Antworte(TestHelfer.WaehleDateien(ordner + "/gut.wpg", ordner + "/fremd.wpg"), TestHelfer.Schliesse(DialogResult.OK));
+            TestHelfer.Antworte(TestHelfer.WaehleDateien(dateien.ToArray()), TestHelfer.Schliesse(DialogResult.OK));
             TestHelfer.Klicke(main, "menu_importWPG_Click");
-            Assert.Equal("Zaubereinmaleinsimport", Gespeichert(dataPath).Single().bezeichnung);
+            Assert.Equal(Enumerable.Repeat("Zaubereinmaleinsimport", 9), Gespeichert(dataPath).Select(p => p.bezeichnung));
             Assert.Equal("Zaubereinmaleinsimport", Liste(main).Items[0].Text);
         }
 
