@@ -45,9 +45,8 @@ namespace Wochenplangestalter
             if (File.Exists(datenpfad + "\\settings.ini"))
             {
                 StreamReader streamReader = new StreamReader(datenpfad + "\\settings.ini", System.Text.Encoding.Default);
-                ProgrammEinstellungen readSet = new ProgrammEinstellungen();
-                // The freshly constructed instance is replaced by the deserialized one; a
-                // malformed file throws here, and the reader is closed all the same.
+                ProgrammEinstellungen readSet;
+                // A malformed file throws here, and the reader is closed all the same.
                 try
                 {
                     readSet = (ProgrammEinstellungen)serializer.Deserialize(streamReader);
@@ -86,11 +85,11 @@ namespace Wochenplangestalter
                 string[] Dirs = Directory.GetDirectories(Root);
                 for (int i = 0; i < Files.Length; i++)
                 {
-                    string s = Files[i].ToString();
+                    string s = Files[i];
                     // A file name shorter than the suffix makes Substring throw, which aborts the
                     // whole listing.
                     if (s.Substring(s.Length - len, len) == endung)
-                        FileList.Add(Files[i].ToString());
+                        FileList.Add(Files[i]);
                 }
                 if (SubFolders)
                     for (int i = 0; i < Dirs.Length; i++)
@@ -117,8 +116,7 @@ namespace Wochenplangestalter
                 string[] Dirs = Directory.GetDirectories(Root);
                 for (int i = 0; i < Files.Length; i++)
                 {
-                    string s = Files[i].ToString();
-                    FileList.Add(Files[i].ToString());
+                    FileList.Add(Files[i]);
                 }
                 if (SubFolders)
                     for (int i = 0; i < Dirs.Length; i++)
@@ -207,7 +205,7 @@ namespace Wochenplangestalter
                 wpgPlan.zusatzspalteAnzeigen = wpgPlan.zusatzspalte.Length > 0;
 
                 // This line is read only to advance past it.
-                string until = streamReader.ReadLine();
+                streamReader.ReadLine();
                 // Both date lines are read before parsing, so a bad date does not shift the fields after it.
                 string von = streamReader.ReadLine();
                 string bis = streamReader.ReadLine();
@@ -277,7 +275,7 @@ namespace Wochenplangestalter
                     }
                     else
                     {
-                        string test = streamReader.ReadLine();
+                        streamReader.ReadLine();
                     }
                 }
 
@@ -317,11 +315,11 @@ namespace Wochenplangestalter
                     else
                     {
                         // An unused slot occupies two lines, both skipped.
-                        string test = streamReader.ReadLine();
-                        String lplatz = streamReader.ReadLine();
+                        streamReader.ReadLine();
+                        streamReader.ReadLine();
                     }
                 }
-                string letzteZeile = streamReader.ReadLine();
+                streamReader.ReadLine();
                 streamReader.Close();
                 return wpgPlan;
             }
