@@ -223,13 +223,13 @@ namespace Wochenplangestalter
             {
                 // The aspect is the plan's list of learning areas. The column shows only how many
                 // there are.
-                List<Lernbereich> curKat = (List<Lernbereich>)x;
-                return curKat.Count.ToString();
+                List<Lernbereich> curLernbereiche = (List<Lernbereich>)x;
+                return curLernbereiche.Count.ToString();
             };
             col_bezeichnung.ImageGetter = (x =>
             {
-                Wochenplan curBez = (Wochenplan)(x);
-                var curBezInd = alleBezeichnungen.IndexOf(curBez.bezeichnung);
+                Wochenplan curWp = (Wochenplan)(x);
+                var curBezInd = alleBezeichnungen.IndexOf(curWp.bezeichnung);
                 // Only eight bullet images exist in smallImageList, so the colours repeat from the
                 // ninth category on. For example, the category at position 9 shares its colour
                 // with the one at position 1.
@@ -292,9 +292,9 @@ namespace Wochenplangestalter
         ///</summary>
         private void but_pdf_Click(object sender, EventArgs e)
         {
-            var curWcpl = (Wochenplan)wp_listview.SelectedObject;
-            form_PDFPrint schub = new form_PDFPrint(curWcpl, settings, dataPath);
-            schub.ShowDialog();
+            var curWp = (Wochenplan)wp_listview.SelectedObject;
+            form_PDFPrint pdfForm = new form_PDFPrint(curWp, settings, dataPath);
+            pdfForm.ShowDialog();
         }
         ///<summary>
         ///Öffnet einen neuen Fenster zum Bearbeiten des aktuell ausgewählten Wochenplans
@@ -342,9 +342,9 @@ namespace Wochenplangestalter
             newPlan.index = maxIndex[newPlan.bezeichnung] + 1;
             newPlan.beschreibung = "";
             newPlan.infotext = "";
-            foreach (var theReg in newPlan.lernbereiche)
+            foreach (var curBereich in newPlan.lernbereiche)
             {
-                theReg.aufgaben = new List<Aufgabe>();
+                curBereich.aufgaben = new List<Aufgabe>();
             }
             InputOutput.SpeichereWochenplan(dataPath + "\\Daten\\" + curfn, newPlan);
             wpData.Add(newPlan);
@@ -405,8 +405,8 @@ namespace Wochenplangestalter
         ///</summary>
         private void but_picimport_Click(object sender, EventArgs e)
         {
-            form_bilderimport zauberimport = new form_bilderimport(settings, dataPath);
-            zauberimport.ShowDialog();
+            form_bilderimport bilderimportForm = new form_bilderimport(settings, dataPath);
+            bilderimportForm.ShowDialog();
             InputOutput.SpeichereEinstellungen(settings, dataPath);
         }
 
@@ -508,12 +508,11 @@ namespace Wochenplangestalter
 
         private void button_paypal_Click(object sender, EventArgs e)
         {
-            var url = "";
             var business = "spenden@wochenplan-spende.example";
             var description = "Spende%20an%20Max%20Mustermann%20Wochenplangestalter";
             var country = "DE";
             var currency = "EUR";
-            url += "https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=" + business + "&lc=" + country + "&item_name=" + description + "&currency_code=" + currency + "&bn=PP%2dDonationsBF";
+            var url = "https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=" + business + "&lc=" + country + "&item_name=" + description + "&currency_code=" + currency + "&bn=PP%2dDonationsBF";
             // Mono cannot start a URL itself; the desktop's xdg-open hands it to the browser.
             if (Environment.OSVersion.Platform == PlatformID.Unix)
                 System.Diagnostics.Process.Start("xdg-open", "\"" + url + "\"");
