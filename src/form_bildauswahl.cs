@@ -67,7 +67,7 @@ namespace Wochenplangestalter
 
             int ogW = image.Width;
             int ogH = image.Height;
-            double ogRatio = (double)ogW / (double)ogH;
+            double ogRatio = (double)ogW / ogH;
 
             if (image.Width >= image.Height)
             {
@@ -132,7 +132,7 @@ namespace Wochenplangestalter
             }
         }
 
-        private void form_bilderimport_Shown(object sender, EventArgs e)
+        private void form_bildauswahl_Shown(object sender, EventArgs e)
         {
             updatePicView();
         }
@@ -388,7 +388,7 @@ namespace Wochenplangestalter
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Grafik auswählen";
-            this.Shown += new System.EventHandler(this.form_bilderimport_Shown);
+            this.Shown += new System.EventHandler(this.form_bildauswahl_Shown);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.panel1.ResumeLayout(false);
